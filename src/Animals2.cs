@@ -1,0 +1,176 @@
+using PABCSystem;
+using PABCExtensions;
+using __RedirectIOMode;
+using System;
+using System.Collections.Generic;
+using System.Numerics;
+//Пространства имён подключённых модулей
+using PABCSystem_implementation______;
+
+namespace Animals2
+{
+[ModuleInfo(3, "\u0010__RedirectIOMode\nPABCSystem\u000EPABCExtensions")]
+public class Program
+{
+public static void Play(TNode node)
+{
+while (node.left != null & node.right != null)
+{
+PABCSystem.PABCSystem.Print(new object[] {@"Вопрос :",node.Label,'?'});
+var answer = PABCSystem.PABCSystem.ReadString();
+var x = answer;
+if (PABCSystem_implementation______.PABCSystem_implementation______.@in(x, new[] {
+@"Yes",
+@"yes",
+@"Y",
+@"y",
+@"Да",
+@"Д",
+@"да",
+@"1",
+@"д"
+}))
+{
+node = node.left;
+}
+else
+{
+node=node.right;
+}
+}
+{
+var lastAnswer = PABCSystem.PABCSystem.ReadString(@"Это " + node.Label + @"? Я угадал?");
+var y = lastAnswer;
+if (PABCSystem_implementation______.PABCSystem_implementation______.@in(y, new[] {
+@"Yes",
+@"yes",
+@"Y",
+@"y",
+@"Да",
+@"Д",
+@"да",
+@"1",
+@"д"
+}))
+{
+PABCSystem.PABCSystem.Println(new object[] {@"Ого, какой я умный!"});
+}
+else
+{
+// The guess becomes a question: the new animal goes left (yes), the old guess goes right (no).
+var newObject = PABCSystem.PABCSystem.ReadString(@"А кого вы загадали?");
+node.left=new TNode(newObject);
+node.right=new TNode(node.Label);
+PABCSystem.PABCSystem.Println(new object[] {
+@"Чем отличается",
+node.left.Label,
+@"от",
+node.right.Label,
+'?'
+});
+var feature = PABCSystem.PABCSystem.ReadString(@"Признак, который характерен для " + node.left.Label + @" и не характерен для " + node.right.Label + @" :");
+// Relabel only after both children copy the old label, or the old animal would be lost.
+node.Label=feature;
+PABCSystem.PABCSystem.Println(new object[] {@"Хорошо, я запомню!"});
+}
+}
+}
+/// <summary>
+/// Pre-order dump, label then left then right, with "nil" for each missing child; a leaf writes two
+/// "nil" lines.
+/// </summary>
+public static void SaveTreeToFile(PABCSystem.Text f, TNode node)
+{
+if (node == null)
+f.Println(new object[] {@"nil"});
+else
+{
+f.Println(new object[] {node.Label});
+SaveTreeToFile(f, node.left);
+SaveTreeToFile(f, node.right);
+}
+}
+/// <summary>
+/// Reads exactly the pre-order layout SaveTreeToFile writes, so the two must change together.
+/// </summary>
+public static void LoadTreeFromFile(PABCSystem.Text f, ref TNode node)
+{
+var x = f.ReadlnString();
+if ((x) == @"nil")
+node=null;
+else
+{
+node=new TNode(x);
+// Children are assigned through ref so the new node's fields are filled in place.
+LoadTreeFromFile(f, ref node.left);
+LoadTreeFromFile(f, ref node.right);
+}
+}
+
+public static void DoNothing()
+{
+}
+public static bool initialized;
+public static void InitializeRuntime()
+{
+if (!initialized)
+{
+initialized = true;
+((Dictionary<string, object>)PABCSystem.PABCSystem.__CONFIG__).Add(@"locale",@"ru");
+((Dictionary<string, object>)PABCSystem.PABCSystem.__CONFIG__).Add(@"full_locale",@"ru-RU");
+__RedirectIOMode.__RedirectIOMode.__InitModule__();
+PABCSystem.PABCSystem.__InitModule__();
+PABCExtensions.PABCExtensions.__InitModule__();
+}
+}
+public static void Main()
+{
+InitializeRuntime();
+DoNothing();
+RunSession();
+PABCSystem.PABCSystem.__FinalizeModule__();
+}
+public static void RunSession()
+{
+// An empty tree would fail in Play, so the file must hold at least one label.
+TNode tree = null;
+var f = PABCSystem.PABCSystem.OpenRead(@"database2.txt");
+LoadTreeFromFile(f, ref tree);
+f.Close();
+while (true)
+{
+PABCSystem.PABCSystem.Println(new object[] {@"------------------------------------------------------------"});
+var wantToPlay = PABCSystem.PABCSystem.ReadString(@"Хочешь сыграть?");
+var x = wantToPlay;
+if (PABCSystem_implementation______.PABCSystem_implementation______.@in(x, new[] {
+@"Yes",
+@"yes",
+@"Y",
+@"y",
+@"Да",
+@"Д",
+@"да",
+@"1",
+@"д"
+}))
+{
+Play(tree);
+// The file is rewritten after every round, so each learned animal survives an early exit.
+f = PABCSystem.PABCSystem.OpenWrite(@"database2.txt");
+SaveTreeToFile(f, tree);
+f.Close();
+}
+else
+{
+break;
+}
+}
+}
+}
+}
+
+public partial class ModuleInfoAttribute : System.Attribute
+{
+public string Modules;
+public int count;
+}
