@@ -18,8 +18,7 @@ while (node.left != null & node.right != null)
 {
 PABCSystem.PABCSystem.Print(new object[] {@"Вопрос :",node.Label,'?'});
 var answer = PABCSystem.PABCSystem.ReadString();
-var x = answer;
-if (PABCSystem_implementation______.PABCSystem_implementation______.@in(x, new[] {
+if (PABCSystem_implementation______.PABCSystem_implementation______.@in(answer, new[] {
 @"Yes",
 @"yes",
 @"Y",
@@ -40,8 +39,7 @@ node=node.right;
 }
 {
 var lastAnswer = PABCSystem.PABCSystem.ReadString(@"Это " + node.Label + @"? Я угадал?");
-var y = lastAnswer;
-if (PABCSystem_implementation______.PABCSystem_implementation______.@in(y, new[] {
+if (PABCSystem_implementation______.PABCSystem_implementation______.@in(lastAnswer, new[] {
 @"Yes",
 @"yes",
 @"Y",
@@ -141,8 +139,7 @@ while (true)
 {
 PABCSystem.PABCSystem.Println(new object[] {@"------------------------------------------------------------"});
 var wantToPlay = PABCSystem.PABCSystem.ReadString(@"Хочешь сыграть?");
-var x = wantToPlay;
-if (PABCSystem_implementation______.PABCSystem_implementation______.@in(x, new[] {
+if (PABCSystem_implementation______.PABCSystem_implementation______.@in(wantToPlay, new[] {
 @"Yes",
 @"yes",
 @"Y",
