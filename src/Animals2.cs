@@ -114,8 +114,8 @@ public static void InitializeRuntime()
 if (!initialized)
 {
 initialized = true;
-((Dictionary<string, object>)PABCSystem.PABCSystem.__CONFIG__).Add(@"locale",@"ru");
-((Dictionary<string, object>)PABCSystem.PABCSystem.__CONFIG__).Add(@"full_locale",@"ru-RU");
+PABCSystem.PABCSystem.__CONFIG__.Add(@"locale",@"ru");
+PABCSystem.PABCSystem.__CONFIG__.Add(@"full_locale",@"ru-RU");
 __RedirectIOMode.__RedirectIOMode.__InitModule__();
 PABCSystem.PABCSystem.__InitModule__();
 PABCExtensions.PABCExtensions.__InitModule__();

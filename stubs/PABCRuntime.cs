@@ -8,7 +8,7 @@ namespace PABCSystem
 {
     public static class PABCSystem
     {
-        public static object __CONFIG__ = new Dictionary<string, object>();
+        public static Dictionary<string, object> __CONFIG__ = new Dictionary<string, object>();
 
         public static void Print(params object[] items)
         {
