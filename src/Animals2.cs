@@ -16,7 +16,7 @@ public static void Play(TNode node)
 {
 while (node.left != null & node.right != null)
 {
-PABCSystem.PABCSystem.Print(new object[] {@"Вопрос :",node.Label,'?'});
+PABCSystem.PABCSystem.Print(@"Вопрос :",node.Label,'?');
 var answer = PABCSystem.PABCSystem.ReadString();
 if (PABCSystem_implementation______.PABCSystem_implementation______.@in(answer, new[] {
 @"Yes",
@@ -51,7 +51,7 @@ if (PABCSystem_implementation______.PABCSystem_implementation______.@in(lastAnsw
 @"д"
 }))
 {
-PABCSystem.PABCSystem.Println(new object[] {@"Ого, какой я умный!"});
+PABCSystem.PABCSystem.Println(@"Ого, какой я умный!");
 }
 else
 {
@@ -59,17 +59,17 @@ else
 var newObject = PABCSystem.PABCSystem.ReadString(@"А кого вы загадали?");
 node.left=new TNode(newObject);
 node.right=new TNode(node.Label);
-PABCSystem.PABCSystem.Println(new object[] {
+PABCSystem.PABCSystem.Println(
 @"Чем отличается",
 node.left.Label,
 @"от",
 node.right.Label,
 '?'
-});
+);
 var feature = PABCSystem.PABCSystem.ReadString(@"Признак, который характерен для " + node.left.Label + @" и не характерен для " + node.right.Label + @" :");
 // Relabel only after both children copy the old label, or the old animal would be lost.
 node.Label=feature;
-PABCSystem.PABCSystem.Println(new object[] {@"Хорошо, я запомню!"});
+PABCSystem.PABCSystem.Println(@"Хорошо, я запомню!");
 }
 }
 }
@@ -80,10 +80,10 @@ PABCSystem.PABCSystem.Println(new object[] {@"Хорошо, я запомню!"}
 public static void SaveTreeToFile(PABCSystem.Text f, TNode node)
 {
 if (node == null)
-f.Println(new object[] {@"nil"});
+f.Println(@"nil");
 else
 {
-f.Println(new object[] {node.Label});
+f.Println(node.Label);
 SaveTreeToFile(f, node.left);
 SaveTreeToFile(f, node.right);
 }
@@ -137,7 +137,7 @@ LoadTreeFromFile(f, ref tree);
 f.Close();
 while (true)
 {
-PABCSystem.PABCSystem.Println(new object[] {@"------------------------------------------------------------"});
+PABCSystem.PABCSystem.Println(@"------------------------------------------------------------");
 var wantToPlay = PABCSystem.PABCSystem.ReadString(@"Хочешь сыграть?");
 if (PABCSystem_implementation______.PABCSystem_implementation______.@in(wantToPlay, new[] {
 @"Yes",
