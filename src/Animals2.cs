@@ -14,7 +14,7 @@ public class Program
 {
 public static void Play(TNode node)
 {
-while (node.left != null & node.right != null)
+while (node.left != null && node.right != null)
 {
 PABCSystem.PABCSystem.Print(@"Вопрос :",node.Label,'?');
 var answer = PABCSystem.PABCSystem.ReadString();
