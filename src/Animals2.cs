@@ -93,12 +93,12 @@ SaveTreeToFile(f, node.right);
 /// </summary>
 public static void LoadTreeFromFile(PABCSystem.Text f, ref TNode node)
 {
-var x = f.ReadlnString();
-if ((x) == @"nil")
+var label = f.ReadlnString();
+if (label == @"nil")
 node=null;
 else
 {
-node=new TNode(x);
+node=new TNode(label);
 // Children are assigned through ref so the new node's fields are filled in place.
 LoadTreeFromFile(f, ref node.left);
 LoadTreeFromFile(f, ref node.right);
